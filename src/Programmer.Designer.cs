@@ -27,6 +27,7 @@ namespace NorroLia
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.parameterTableToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setXMLPathToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.portSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dgvDisplay = new System.Windows.Forms.DataGridView();
             this.gpbPortSettings = new System.Windows.Forms.GroupBox();
             this.txtPortStatus = new System.Windows.Forms.TextBox();
@@ -121,7 +122,8 @@ namespace NorroLia
             // 
             this.optionsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.parameterTableToolStripMenuItem,
-            this.setXMLPathToolStripMenuItem});
+            this.setXMLPathToolStripMenuItem,
+            this.portSettingsToolStripMenuItem});
             this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
             this.optionsToolStripMenuItem.Size = new System.Drawing.Size(61, 20);
             this.optionsToolStripMenuItem.Text = "Settings";
@@ -141,6 +143,13 @@ namespace NorroLia
             this.setXMLPathToolStripMenuItem.Text = "Set XML Path";
             this.setXMLPathToolStripMenuItem.Visible = false;
             this.setXMLPathToolStripMenuItem.Click += new System.EventHandler(this.setXMLPathToolStripMenuItem_Click);
+            // 
+            // portSettingsToolStripMenuItem
+            // 
+            this.portSettingsToolStripMenuItem.Name = "portSettingsToolStripMenuItem";
+            this.portSettingsToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            this.portSettingsToolStripMenuItem.Text = "Port Settings";
+            this.portSettingsToolStripMenuItem.Click += new System.EventHandler(this.portSettingsToolStripMenuItem_Click);
             // 
             // dgvDisplay
             // 
@@ -422,6 +431,7 @@ namespace NorroLia
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem parameterTableToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem setXMLPathToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem portSettingsToolStripMenuItem;
         private System.Windows.Forms.OpenFileDialog xmlFileDialog;
         private System.Windows.Forms.ToolStripMenuItem wizardToolStripMenuItem;
         private System.Windows.Forms.Button btnRefreshParams;

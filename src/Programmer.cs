@@ -74,6 +74,9 @@ namespace NorroLia
             //Initialize the DGVPRogrammer
             RefreshParamList();
             RefreshDGV();
+
+            //Extend the Grid
+            dgvDisplay.Height += txtCOMOutput.Height + 20;
             
         }
 
@@ -143,9 +146,6 @@ namespace NorroLia
                 dgvDisplay.Columns["CurrentValue"].ReadOnly = true;
                 dgvDisplay.Columns["SlNo"].ReadOnly = true;
                 dgvDisplay.Columns["Parameter"].ReadOnly = true;
-
-                //Extend the Grid
-                dgvDisplay.Height += txtCOMOutput.Height + 20;
 
             }
             catch

@@ -1,0 +1,181 @@
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NorroLia.Tests
+{
+    /// <summary>
+    /// The main window's serial-port jobs against the modem stand-in. A read reply is "OK: " and the
+    /// value and CR LF, and the program shows what follows the first four characters.
+    /// </summary>
+    public class SerialPortTests
+    {
+        static readonly string[] Constants = { "9=300", "10=3600", "11=14", "12=3", "13=2000", "14=60",
+            "15=3300", "16=120", "17=86400", "18=1", "19=5", "20=0" };
+
+        internal static Programmer OpenPort()
+        {
+            var programmer = new Programmer();
+            programmer.Show();
+            Ui.Get<ComboBox>(programmer, "cmbComPorts").SelectedItem = Modem.Port;
+            Ui.Get<Button>(programmer, "btnOpenCOMPort").PerformClick();
+            return programmer;
+        }
+
+        static string[] CurrentValues(Programmer programmer)
+        {
+            return Ui.Get<DataGridView>(programmer, "dgvDisplay").Rows.Cast<DataGridViewRow>()
+                .Select(r => (string)r.Cells["CurrentValue"].Value).ToArray();
+        }
+
+        static void TypeValue(Programmer programmer, int row, string value)
+        {
+            var grid = Ui.Get<DataGridView>(programmer, "dgvDisplay");
+            grid.CurrentCell = grid.Rows[row].Cells["ValueToSet"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value;
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void RefreshListsTheModemPortAndTheChosenPortIsTheOneOpened()
+        {
+            using (new Workspace())
+            using (var programmer = new Programmer())
+            using (new Modem(Constants))
+            {
+                programmer.Show();
+                var ports = Ui.Get<ComboBox>(programmer, "cmbComPorts");
+                Ui.Get<Button>(programmer, "btnRefreshComPorts").PerformClick();
+                Assert.Equal(SerialPort.GetPortNames(), ports.Items.Cast<string>());
+                Assert.Contains(Modem.Port, ports.Items.Cast<string>());
+
+                ports.SelectedItem = Modem.Port;
+                Ui.Get<Button>(programmer, "btnOpenCOMPort").PerformClick();
+                Assert.Equal(Modem.Port, Ui.Get<SerialPort>(programmer, "COMPort").PortName);
+                Assert.True(Ui.Get<SerialPort>(programmer, "COMPort").IsOpen);
+                Ui.Get<Button>(programmer, "btnCloseCOMPort").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void OpenPortShowsTheSettingsAndReadsEveryConstant()
+        {
+            using (new Workspace())
+            using (new Modem(Constants))
+            using (var programmer = OpenPort())
+            {
+                Assert.Equal(Modem.Port + " : Port Open", Ui.Get<TextBox>(programmer, "txtPortStatus").Text);
+                Assert.Equal("COM Port : /dev/ttyUSB0\r\nBaud Rate : 57600\r\nData Bits : 8\r\nParity : None\r\n"
+                    + "Stop Bits : 1\r\nFlow Control : None\r\n", Ui.Get<TextBox>(programmer, "txtPortSettings").Text);
+                Assert.Equal(Constants.Select(c => c.Split('=')[1] + "\r\n"), CurrentValues(programmer));
+                Assert.False(Ui.Get<Button>(programmer, "btnOpenCOMPort").Enabled);
+                Assert.True(Ui.Get<Button>(programmer, "btnCloseCOMPort").Enabled);
+
+                Ui.Get<Button>(programmer, "btnCloseCOMPort").PerformClick();
+                Assert.False(Ui.Get<SerialPort>(programmer, "COMPort").IsOpen);
+                Assert.Equal(Modem.Port + " : Port Closed", Ui.Get<TextBox>(programmer, "txtPortStatus").Text);
+                Assert.True(Ui.Get<Button>(programmer, "btnOpenCOMPort").Enabled);
+                Assert.False(Ui.Get<Button>(programmer, "btnCloseCOMPort").Enabled);
+            }
+        }
+
+        [Fact]
+        public void OpenPortWhereNothingAnswersShowsTheErrorAndLeavesTheButtons()
+        {
+            using (new Workspace())
+            using (var programmer = new Programmer())
+            {
+                programmer.Show();
+                var ports = Ui.Get<ComboBox>(programmer, "cmbComPorts");
+                ports.Items.Add(Modem.Port);
+                ports.SelectedItem = Modem.Port;
+                var messages = new List<string>();
+                Ui.Modal(() => Ui.Get<Button>(programmer, "btnOpenCOMPort").PerformClick(), Ui.Answer(messages));
+
+                Assert.Equal(new[] { "No such file or directory" }, messages);
+                Assert.Equal("Port Closed", Ui.Get<TextBox>(programmer, "txtPortStatus").Text);
+                Assert.True(Ui.Get<Button>(programmer, "btnOpenCOMPort").Enabled);
+                Assert.True(Ui.Get<Button>(programmer, "btnCloseCOMPort").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ValueToSetWritesTheConstantReadsItBackAndLogsTheResult()
+        {
+            // Constant 20, the last row's, is unknown to the stand-in, which refuses it.
+            using (new Workspace())
+            using (new Modem(Constants.Take(11).ToArray()))
+            using (var programmer = OpenPort())
+            {
+                var output = Ui.Get<TextBox>(programmer, "txtCOMOutput");
+                TypeValue(programmer, 0, "42");
+                Assert.Equal("42\r\n", CurrentValues(programmer)[0]);
+                Assert.Equal("\r\nConfiguring Parameter 9: OK", output.Text);
+
+                TypeValue(programmer, 11, "7");
+                Assert.Equal("failed", CurrentValues(programmer)[11]);
+                Assert.EndsWith("\r\nConfiguring Parameter 20: failed", output.Text);
+
+                string log = output.Text;
+                TypeValue(programmer, 1, "");
+                Assert.Equal(log, output.Text);
+                Assert.Equal("3600\r\n", CurrentValues(programmer)[1]);
+
+                // The stand-in holds the new value.
+                Ui.Get<Button>(programmer, "btnRefreshParams").PerformClick();
+                Assert.Equal("42\r\n", CurrentValues(programmer)[0]);
+            }
+        }
+
+        [Fact]
+        public void RefreshParameterListShowsAConstantChangedBehindTheProgramsBack()
+        {
+            using (new Workspace())
+            using (new Modem(Constants))
+            using (var programmer = OpenPort())
+            {
+                var port = Ui.Get<SerialPort>(programmer, "COMPort");
+                port.Write("AT-WCONST 10,55\r\n");
+                Thread.Sleep(200);
+                port.DiscardInBuffer();
+                Assert.Equal("3600\r\n", CurrentValues(programmer)[1]);
+
+                Ui.Get<Button>(programmer, "btnRefreshParams").PerformClick();
+                Assert.Equal("55\r\n", CurrentValues(programmer)[1]);
+            }
+        }
+
+        [Fact]
+        public void WizardStoresThePagesValuesAndWritesTheFileEntriesFromNineUpToTheModem()
+        {
+            using (var workspace = new Workspace())
+            using (new Modem(Constants))
+            using (var programmer = OpenPort())
+            {
+                string[] pages = null;
+                Ui.Modal(() => Ui.Invoke(programmer, "wizardToolStripMenuItem_Click"), wizard =>
+                {
+                    Assert.IsType<WizardForm1>(wizard);
+                    var tabs = Ui.Get<TabControl>(wizard, "tcWizard");
+                    pages = tabs.TabPages.Cast<TabPage>().Select(p => p.Text + "=" + p.Controls["cmbValue"].Text).ToArray();
+                    Ui.Get<Button>(wizard, "btnNext").PerformClick();
+                    tabs.SelectedTab.Controls["cmbValue"].Text = "2";
+                    Ui.Get<Button>(wizard, "btnNext").PerformClick();
+                    Ui.Get<Button>(wizard, "btnBack").PerformClick();
+                    Assert.Equal(1, tabs.SelectedIndex);
+                    Ui.Get<Button>(wizard, "btnFinish").PerformClick();
+                });
+
+                Assert.Equal(new[] { "LedEnable=1", "DataRate=5", "Channel=0" }, pages);
+                Assert.Equal("2#0#3#", new XmlIO(workspace.SettingsFile).ReadXml().Rows[10][1]);
+                // The handler numbers the constants by the entries' indexes, 9 to 11.
+                Ui.Get<Button>(programmer, "btnRefreshParams").PerformClick();
+                Assert.Equal(new[] { "1\r\n", "2\r\n", "0\r\n", "3\r\n" }, CurrentValues(programmer).Take(4));
+            }
+        }
+    }
+}
