@@ -35,7 +35,7 @@ namespace NorroLia
             this.txtSettings.Name = "txtSettings";
             this.txtSettings.ReadOnly = true;
             this.txtSettings.Size = new System.Drawing.Size(200, 119);
-            this.txtSettings.TabIndex = 0;
+            this.txtSettings.TabIndex = 1;
             // 
             // btnClose
             // 
@@ -43,7 +43,7 @@ namespace NorroLia
             this.btnClose.Location = new System.Drawing.Point(137, 137);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 1;
+            this.btnClose.TabIndex = 0;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             // 

@@ -91,8 +91,8 @@ namespace NorroLia.Tests
             {
                 programmer.Show();
                 var ports = Ui.Get<ComboBox>(programmer, "cmbComPorts");
-                ports.Items.Add(Modem.Port);
-                ports.SelectedItem = Modem.Port;
+                ports.Items.Add("/dev/ttyUSB9");
+                ports.SelectedItem = "/dev/ttyUSB9";
                 var messages = new List<string>();
                 Ui.Modal(() => Ui.Get<Button>(programmer, "btnOpenCOMPort").PerformClick(), Ui.Answer(messages));
 
