@@ -17,7 +17,7 @@ namespace NorroLia
 
         //Parameters
 
-        string[] sParams;   //holds the parameter names
+        string[] sParams = new string[0];   //holds the parameter names
         string[] sLimits;   //holds the safety limits
         int parametercount = 0; //Parameter count
         SerialPort COMPort = new SerialPort();  //Object containing Serial port
@@ -133,8 +133,7 @@ namespace NorroLia
                 // until FillDGVValues runs again.
                 dgvDisplay.Rows.Clear();
 
-                // If sParams was never assigned, this throws and the empty catch below leaves the
-                // grid untouched.
+                // If no file has loaded yet, sParams is empty and the grid stays empty.
                 for (int i = 0; i < sParams.Length; i++)
                 {
                     //Add new row with parameter name and safety limit
@@ -199,6 +198,7 @@ namespace NorroLia
                 btnOpenCOMPort.Enabled = false;
                 btnCloseCOMPort.Enabled = true;
                 txtPortStatus.Text = COMPort.PortName + " : Port Open";
+                wizardToolStripMenuItem.Enabled = true;
                 // Reads every row from the modem as soon as the port opens, which blocks the UI
                 // thread for roughly 0.1 to 0.6 s per row.
                 FillDGVValues();
@@ -241,7 +241,8 @@ namespace NorroLia
             btnOpenCOMPort.Enabled = true;
             btnCloseCOMPort.Enabled = false;
             txtPortStatus.Text = COMPort.PortName + " : Port Closed";
-            // The wizard depends on an open port, so it is switched off whenever the port closes.
+            // The wizard depends on an open port, so it is switched off whenever the port closes
+            // and back on when it opens.
             wizardToolStripMenuItem.Enabled = false;
         }
 
@@ -472,8 +473,7 @@ namespace NorroLia
         //Write function when proipmted from the wizard
         private void WriteValue(int index)
         {
-            // Unlike dgvDisplay_CellEndEdit, this uses the row index itself as the constant
-            // number, with no offset of 9.
+            // Like dgvDisplay_CellEndEdit, the constant number is the row index plus 9.
             if (dgvDisplay.Rows[index].Cells["ValueToSet"].Value != null)
             {
 
@@ -485,14 +485,14 @@ namespace NorroLia
                     try
                     {
 
-                        COMPort.Write("00000000000000000000000000000000\r\nAT-WCONST " + index.ToString() +
+                        COMPort.Write("00000000000000000000000000000000\r\nAT-WCONST " + (index + 9).ToString() +
                                 "," + val + "\r\n");
 
                         Thread.Sleep(100);
 
 
                         //Read the status
-                        COMPort.Write("00000000000000000000000000000000\r\nAT-RCONST " + index.ToString() +
+                        COMPort.Write("00000000000000000000000000000000\r\nAT-RCONST " + (index + 9).ToString() +
                             "\r\n");
 
                         //Store the code of the port for writing into the DGV
@@ -703,8 +703,8 @@ namespace NorroLia
                 NorroLia.Properties.Settings.Default["FileName"] = xmlFileDialog.FileName;
                 sFileName = (string)NorroLia.Properties.Settings.Default["FileName"];
 
-                // The new path replaces sFileName for later reloads. The xmlio object created in
-                // Initialize keeps the path it was given.
+                // The new path replaces sFileName for later reloads and for the wizard's values.
+                xmlio = new XmlIO(sFileName);
                 RefreshParamList();     //Refresh the settings from the new file
                 RefreshDGV();
             }

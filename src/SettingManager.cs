@@ -112,9 +112,9 @@ namespace NorroLia
 
         private void tvCommands_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            if (!string.Equals(e.Node.Text, "Flash Settings"))
+            if (!string.Equals(e.Node.Text, "Programmer Settings"))
             {
-                if (e.Node.Parent != null && string.Equals(e.Node.Parent.Text, "Flash Settings"))
+                if (e.Node.Parent != null && string.Equals(e.Node.Parent.Text, "Programmer Settings"))
                     nodeselectedindex = e.Node.Index;
             }
         }
@@ -176,7 +176,7 @@ namespace NorroLia
         private void btnInsertBelow_Click(object sender, EventArgs e)
         {
             bInsertBtnCLicked = true;
-            if (nodeselectedindex < -1 || string.Equals(tvCommands.SelectedNode.Text, "Flash Settings"))
+            if (nodeselectedindex < 0 || string.Equals(tvCommands.SelectedNode.Text, "Programmer Settings"))
             {
                 MessageBox.Show("Please select a node other than the root node");
                 bInsertBtnCLicked = false;
@@ -193,7 +193,7 @@ namespace NorroLia
         private void btnInsertAbove_Click(object sender, EventArgs e)
         {
             bInsertBtnCLicked = true;
-            if (nodeselectedindex < -1 || string.Equals(tvCommands.SelectedNode.Text, "Programmer Settings"))
+            if (nodeselectedindex < 0 || string.Equals(tvCommands.SelectedNode.Text, "Programmer Settings"))
             {
                 MessageBox.Show("Please select a node other than the root node");
                 bInsertBtnCLicked = false;
@@ -277,6 +277,7 @@ namespace NorroLia
 
         private void btnCancelSave_Click(object sender, EventArgs e)
         {
+            bInsertBtnCLicked = false;
             tcSettings.SelectTab(tbpView);
         }
 
@@ -309,6 +310,7 @@ namespace NorroLia
             if (ofdBrowse.ShowDialog() == DialogResult.OK)
             {
                 sFileName = ofdBrowse.FileName;
+                xmlio = new XmlIO(sFileName);
                 InitializeTV();
             }
         }

@@ -8,17 +8,25 @@ namespace NorroLia
     {
         XmlIO xmlio;
         /// <summary>
-        /// Resolved from the working directory like SettingManager's, so the wizard edits the same
-        /// file.
+        /// The file chosen by Set XML Path, which the main window writes to the modem after the
+        /// wizard; else the working directory's, like SettingManager's.
         /// </summary>
-        private string sFileName = Environment.CurrentDirectory + @"\ProgrammerSettings.xml";
+        private string sFileName = Properties.Settings.Default.FileName != "" ? Properties.Settings.Default.FileName
+            : Environment.CurrentDirectory + @"\ProgrammerSettings.xml";
         private const int firstindex = 9;   //Settings file entries are offered from this index upward
 
         public WizardForm1()
         {
             xmlio = new XmlIO(sFileName);
             InitializeComponent();
-            AddPages();
+            try
+            {
+                AddPages();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

@@ -96,7 +96,9 @@ namespace NorroLia
         {
             try
             {
-                using (System.Xml.XmlWriter xw = System.Xml.XmlWriter.Create(sFileName))
+                // The document is built in memory and the file is replaced only once it is whole.
+                System.IO.MemoryStream ms = new System.IO.MemoryStream();
+                using (System.Xml.XmlWriter xw = System.Xml.XmlWriter.Create(ms))
                 {
                     xw.WriteStartDocument();
                     xw.WriteRaw("\r\n");
@@ -131,12 +133,13 @@ namespace NorroLia
                     xw.WriteEndDocument();
                    
                 }
+                System.IO.File.WriteAllBytes(sFileName, ms.ToArray());
                 return true;
             }
             catch
             {
                 // Any exception, including one partway through writing, returns false rather than
-                // being passed on.
+                // being passed on. A row that cannot be written leaves the file as it was.
                 return false;
             }
            

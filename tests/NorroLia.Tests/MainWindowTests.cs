@@ -88,25 +88,41 @@ namespace NorroLia.Tests
             }
         }
 
+        /// <summary>
+        /// A second settings file with two parameters, Alpha and Beta.
+        /// </summary>
+        internal static string OtherFile(Workspace workspace)
+        {
+            string other = Path.Combine(workspace.Dir, "Other.xml");
+            File.WriteAllText(other, "<Programmer_Settings>"
+                + "<Command><Parameter>Alpha</Parameter><Value>1</Value><Unit>s</Unit><Limits>0-9</Limits></Command>"
+                + "<Command><Parameter>Beta</Parameter><Value>2</Value><Unit>s</Unit><Limits>0-9</Limits></Command>"
+                + "</Programmer_Settings>");
+            return other;
+        }
+
+        /// <summary>
+        /// Types the file's folder, then its path, into an open-file dialog, as the folder it
+        /// opens in, the last one used, may be gone.
+        /// </summary>
+        internal static void ChooseFile(Form dialog, string file)
+        {
+            var fileDialog = Ui.Get<OpenFileDialog>(dialog, "owner");
+            foreach (string path in new[] { Path.GetDirectoryName(file), file })
+            {
+                Ui.Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+                Ui.Get<Button>(fileDialog, "openSaveButton").PerformClick();
+            }
+        }
+
         [Fact]
         public void SetXmlPathReloadsTheGridFromTheChosenFile()
         {
             using (var workspace = new Workspace())
             using (var programmer = new Programmer())
             {
-                string other = Path.Combine(workspace.Dir, "Other.xml");
-                File.WriteAllText(other, "<Programmer_Settings>"
-                    + "<Command><Parameter>Alpha</Parameter><Value>1</Value><Unit>s</Unit><Limits>0-9</Limits></Command>"
-                    + "<Command><Parameter>Beta</Parameter><Value>2</Value><Unit>s</Unit><Limits>0-9</Limits></Command>"
-                    + "</Programmer_Settings>");
-                // The file dialog would otherwise open in the desktop folder, which this machine lacks.
-                Ui.Get<OpenFileDialog>(programmer, "xmlFileDialog").InitialDirectory = workspace.Dir;
-                Ui.Modal(() => Ui.Invoke(programmer, "setXMLPathToolStripMenuItem_Click"), dialog =>
-                {
-                    var fileDialog = Ui.Get<OpenFileDialog>(programmer, "xmlFileDialog");
-                    Ui.Get<ComboBox>(fileDialog, "fileNameComboBox").Text = other;
-                    Ui.Get<Button>(fileDialog, "openSaveButton").PerformClick();
-                });
+                string other = OtherFile(workspace);
+                Ui.Modal(() => Ui.Invoke(programmer, "setXMLPathToolStripMenuItem_Click"), dialog => ChooseFile(dialog, other));
 
                 Assert.Equal(other, Properties.Settings.Default["FileName"]);
                 var grid = Ui.Get<DataGridView>(programmer, "dgvDisplay");

@@ -80,6 +80,12 @@ namespace NorroLia.Tests
                 Assert.Equal(Modem.Port + " : Port Closed", Ui.Get<TextBox>(programmer, "txtPortStatus").Text);
                 Assert.True(Ui.Get<Button>(programmer, "btnOpenCOMPort").Enabled);
                 Assert.False(Ui.Get<Button>(programmer, "btnCloseCOMPort").Enabled);
+
+                // Closing switches the wizard off, and opening again switches it back on.
+                var wizard = Ui.Get<ToolStripMenuItem>(programmer, "wizardToolStripMenuItem");
+                Assert.False(wizard.Enabled);
+                Ui.Get<Button>(programmer, "btnOpenCOMPort").PerformClick();
+                Assert.True(wizard.Enabled);
             }
         }
 
@@ -172,9 +178,54 @@ namespace NorroLia.Tests
 
                 Assert.Equal(new[] { "LedEnable=1", "DataRate=5", "Channel=0" }, pages);
                 Assert.Equal("2#0#3#", new XmlIO(workspace.SettingsFile).ReadXml().Rows[10][1]);
-                // The handler numbers the constants by the entries' indexes, 9 to 11.
+                // Entries 9 to 11 are the constants of rows 9 to 11, 18 to 20; only 19 changed.
                 Ui.Get<Button>(programmer, "btnRefreshParams").PerformClick();
-                Assert.Equal(new[] { "1\r\n", "2\r\n", "0\r\n", "3\r\n" }, CurrentValues(programmer).Take(4));
+                Assert.Equal(Constants.Select(c => (c == "19=5" ? "2" : c.Split('=')[1]) + "\r\n"), CurrentValues(programmer));
+            }
+        }
+
+        [Fact]
+        public void WizardAfterSetXmlPathOffersAndWritesTheChosenFilesValues()
+        {
+            using (var workspace = new Workspace())
+            using (new Modem(Constants))
+            using (var programmer = OpenPort())
+            {
+                string other = System.IO.Path.Combine(workspace.Dir, "Other.xml");
+                var table = new XmlIO(workspace.SettingsFile).ReadXml();
+                table.Rows[9][1] = "0#1#";
+                new XmlIO(other).WriteXml(table);
+                Ui.Modal(() => Ui.Invoke(programmer, "setXMLPathToolStripMenuItem_Click"), dialog => MainWindowTests.ChooseFile(dialog, other));
+
+                string first = null;
+                Ui.Modal(() => Ui.Invoke(programmer, "wizardToolStripMenuItem_Click"), wizard =>
+                {
+                    first = Ui.Get<TabControl>(wizard, "tcWizard").TabPages[0].Controls["cmbValue"].Text;
+                    Ui.Get<Button>(wizard, "btnFinish").PerformClick();
+                });
+
+                Assert.Equal("0", first);
+                Ui.Get<Button>(programmer, "btnRefreshParams").PerformClick();
+                Assert.Equal("0\r\n", CurrentValues(programmer)[9]);
+            }
+        }
+
+        [Fact]
+        public void WizardWithoutASettingsFileShowsTheErrorAndWritesNothing()
+        {
+            using (var workspace = new Workspace())
+            using (new Modem(Constants))
+            {
+                System.IO.File.Delete(workspace.SettingsFile);
+                var messages = new List<string>();
+                Programmer programmer = null;
+                Ui.Modal(() => programmer = OpenPort(), Ui.Answer(messages));
+                using (programmer)
+                    Ui.Modal(() => Ui.Invoke(programmer, "wizardToolStripMenuItem_Click"), Ui.Answer(messages),
+                        wizard => Ui.Get<Button>(wizard, "btnFinish").PerformClick());
+
+                Assert.Equal("Incorrect Format for the selected xml file", messages[0]);
+                Assert.StartsWith("Could not find file", messages[1]);
             }
         }
     }

@@ -93,6 +93,63 @@ namespace NorroLia.Tests
 
                 Assert.Equal(new[] { "Enter a paramteter name and value", "Enter a paramteter name and value" }, messages);
                 Assert.Equal(before, File.ReadAllBytes(workspace.SettingsFile));
+
+                // A row with an empty cell fails to write and leaves the file as it was.
+                var table = new XmlIO(workspace.SettingsFile).ReadXml();
+                table.Rows[3][2] = System.DBNull.Value;
+                Assert.False(new XmlIO(workspace.SettingsFile).WriteXml(table));
+                Assert.Equal(before, File.ReadAllBytes(workspace.SettingsFile));
+            }
+        }
+
+        [Fact]
+        public void InsertAboveOrBelowPutsTheParameterBesideTheClickedOneAndRefusesAnUnclickedOne()
+        {
+            using (var workspace = new Workspace())
+            using (var programmer = new Programmer())
+            {
+                var messages = new List<string>();
+                OpenParameterTable(programmer, manager =>
+                {
+                    var tree = Ui.Get<TreeView>(manager, "tvCommands");
+                    // Chosen with the keyboard, a parameter has no recorded place.
+                    tree.SelectedNode = tree.Nodes[0].Nodes[2];
+                    Ui.Invoke(manager, "btnInsertAbove_Click");
+                    Ui.Call(manager, "tvCommands_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[2], MouseButtons.Left, 1, 0, 0));
+                    Ui.Invoke(manager, "btnInsertAbove_Click");
+                    FillAddTab(manager, "Gain", "5");
+                    Ui.Get<Button>(manager, "btnSaveParam").PerformClick();
+                    tree.SelectedNode = tree.Nodes[0].Nodes[4];
+                    Ui.Call(manager, "tvCommands_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.SelectedNode, MouseButtons.Left, 1, 0, 0));
+                    Ui.Invoke(manager, "btnInsertBelow_Click");
+                    FillAddTab(manager, "Loss", "1");
+                    Ui.Get<Button>(manager, "btnSaveParam").PerformClick();
+                    manager.Close();
+                }, Ui.Answer(messages), Ui.Answer(messages), Ui.Answer(messages));
+
+                Assert.Equal(new[] { "Please select a node other than the root node", "Saved Succesfully", "Saved Succesfully" }, messages);
+                var rows = new XmlIO(workspace.SettingsFile).ReadXml().Rows;
+                Assert.Equal(new object[] { "SleepInterval", "Gain", "TransmitPower", "RetryCount", "Loss" },
+                    Enumerable.Range(1, 5).Select(i => rows[i][0]));
+            }
+        }
+
+        [Fact]
+        public void SelectFileShowsTheChosenFilesParameters()
+        {
+            using (var workspace = new Workspace())
+            using (var programmer = new Programmer())
+            {
+                string other = MainWindowTests.OtherFile(workspace);
+                string[] names = null;
+                OpenParameterTable(programmer, manager =>
+                {
+                    Ui.Invoke(manager, "btnSelectFile_Click");
+                    names = Ui.Get<TreeView>(manager, "tvCommands").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                    manager.Close();
+                }, dialog => MainWindowTests.ChooseFile(dialog, other));
+
+                Assert.Equal(new[] { "Alpha", "Beta" }, names);
             }
         }
 

@@ -26,6 +26,8 @@ namespace NorroLia.Tests
             Directory.CreateDirectory(Dir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProgrammerSettings.xml"), SettingsFile);
             Environment.CurrentDirectory = Dir;
+            // Each start of the program begins with no file chosen by Set XML Path.
+            Properties.Settings.Default["FileName"] = "";
         }
 
         public void Dispose()
