@@ -211,7 +211,7 @@ namespace NorroLia.Tests
         }
 
         [Fact]
-        public void WizardWithoutASettingsFileShowsTheErrorAndWritesNothing()
+        public void WizardWithoutASettingsFileShowsTheErrorInsteadOfFailing()
         {
             using (var workspace = new Workspace())
             using (new Modem(Constants))
