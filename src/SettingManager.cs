@@ -31,7 +31,7 @@ namespace NorroLia
         /// </summary>
         private string sFileName = Environment.CurrentDirectory + @"\ProgrammerSettings.xml";
         private int nodeselectedindex = -1;
-        private bool bInsertBtnCLicked = false;
+        private bool bInsertBtnClicked = false;
 
         public SettingManager()
         {
@@ -175,11 +175,11 @@ namespace NorroLia
 
         private void btnInsertBelow_Click(object sender, EventArgs e)
         {
-            bInsertBtnCLicked = true;
+            bInsertBtnClicked = true;
             if (nodeselectedindex < 0 || string.Equals(tvCommands.SelectedNode.Text, "Programmer Settings"))
             {
                 MessageBox.Show("Please select a node other than the root node");
-                bInsertBtnCLicked = false;
+                bInsertBtnClicked = false;
             }
             else
             {
@@ -192,11 +192,11 @@ namespace NorroLia
 
         private void btnInsertAbove_Click(object sender, EventArgs e)
         {
-            bInsertBtnCLicked = true;
+            bInsertBtnClicked = true;
             if (nodeselectedindex < 0 || string.Equals(tvCommands.SelectedNode.Text, "Programmer Settings"))
             {
                 MessageBox.Show("Please select a node other than the root node");
-                bInsertBtnCLicked = false;
+                bInsertBtnClicked = false;
             }
             else
             {
@@ -214,26 +214,26 @@ namespace NorroLia
             DataTable dt = xmlio.ReadXml();
             if (!string.Equals(txtParam.Text, "") && lstValues.Items.Count != 0)
             {
-                string strareayear = "";
+                string strValues = "";
                 for (int i = 0; i < lstValues.Items.Count; i++)
                 {
                     // Every value gets a trailing '#', matching the format InitializeTV splits and
                     // trims. For example, "1" and "2" give "1#2#".
-                    strareayear = strareayear + lstValues.Items[i].ToString() + '#';
+                    strValues = strValues + lstValues.Items[i].ToString() + '#';
                 }
                 DataRow dr = dt.NewRow();
                 dr[0] = txtParam.Text;
-                dr[1] = strareayear;
+                dr[1] = strValues;
                 dr[2] = txtUnit.Text;
                 dr[3] = txtLimits.Text;
-                if (!bInsertBtnCLicked)
+                if (!bInsertBtnClicked)
                     nodeselectedindex = dt.Rows.Count;
                 dt.Rows.InsertAt(dr, nodeselectedindex);
                 if (xmlio.WriteXml(dt))
                     MessageBox.Show("Saved Succesfully");
                 // Clears the insert request so the next save appends unless insert is chosen
                 // again.
-                bInsertBtnCLicked = false;
+                bInsertBtnClicked = false;
                 tcSettings.SelectTab(tbpView);
                 InitializeTV();
             }
@@ -277,7 +277,7 @@ namespace NorroLia
 
         private void btnCancelSave_Click(object sender, EventArgs e)
         {
-            bInsertBtnCLicked = false;
+            bInsertBtnClicked = false;
             tcSettings.SelectTab(tbpView);
         }
 
