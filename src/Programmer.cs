@@ -294,14 +294,14 @@ namespace NorroLia
                 try
                 {
                     //Synchronous read till the response arrives
-                    bool forever = false;
+                    bool dataArrived = false;
                     int j = 0;
 
                     for (j = 0; j < 50; j++)
                     {
                         if (COMPort.BytesToRead > 0)
                         {
-                            forever = true; 
+                            dataArrived = true; 
                             // Setting j to 50 ends the loop on the next check; the flag records
                             // that data arrived.
                             j = 50;
@@ -309,7 +309,7 @@ namespace NorroLia
                         else
                             Thread.Sleep(10);
                     }
-                    if (forever)
+                    if (dataArrived)
                         while ((COMPort.BytesToRead > 0))
                             strVal += COMPort.ReadExisting();
                 }
@@ -362,18 +362,18 @@ namespace NorroLia
 
             try
             {
-                bool forever = false;
+                bool dataArrived = false;
                 for (int j = 0; j < 50; j++)
                 {
                     if (COMPort.BytesToRead > 0)
                     {
-                        forever = true;
+                        dataArrived = true;
                         j = 50;
                     }
                     else
                         Thread.Sleep(10);
                 }
-                if (forever)
+                if (dataArrived)
                 {
                     //Read until the expected end of the response arrives
                     if (command == "AT-WSRST")
@@ -450,10 +450,10 @@ namespace NorroLia
             if (dgvDisplay.Rows[row].Cells["ValueToSet"].Value.ToString() != "")
             {
                 //Name of the column
-                string correctCell = dgvDisplay.Columns[e.ColumnIndex].Name;
+                string columnName = dgvDisplay.Columns[e.ColumnIndex].Name;
 
                 //Is it the valuetoset column
-                if (correctCell == "ValueToSet")
+                if (columnName == "ValueToSet")
                 {
                     string result = ReadWritePort(row + 9, true,
                         dgvDisplay.Rows[row].Cells["ValueToSet"].Value.ToString(), "");
@@ -516,7 +516,7 @@ namespace NorroLia
         }
 
         //Close the port on exit
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void Programmer_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
