@@ -163,8 +163,8 @@ namespace NorroLia
                 // bits, parity, stop bits and handshake are fixed here, and RefreshSettings shows
                 // the same fixed values, so the two places must be kept in step.
                 COMPort.PortName = strComPort;
-                COMPort.BaudRate = Convert.ToInt32(57600);
-                COMPort.DataBits = Convert.ToInt32(8);
+                COMPort.BaudRate = 57600;
+                COMPort.DataBits = 8;
                 COMPort.Parity = Parity.None;
                 COMPort.StopBits = StopBits.One;
                 COMPort.Handshake = Handshake.None;
@@ -210,10 +210,10 @@ namespace NorroLia
         {
             // This text only reports the settings; it does not apply them to the port.
             txtPortSettings.Text = "COM Port : " + strComPort + "\r\n";
-            txtPortSettings.Text += "Baud Rate : " + Convert.ToInt32(57600) + "\r\n";
-            txtPortSettings.Text += "Data Bits : " + Convert.ToInt32(8) + "\r\n";
+            txtPortSettings.Text += "Baud Rate : 57600\r\n";
+            txtPortSettings.Text += "Data Bits : 8\r\n";
             txtPortSettings.Text += "Parity : None\r\n";
-            txtPortSettings.Text += "Stop Bits : " + Convert.ToInt32(1) + "\r\n";
+            txtPortSettings.Text += "Stop Bits : 1\r\n";
             txtPortSettings.Text += "Flow Control : None\r\n";
         }
 

@@ -70,8 +70,7 @@ namespace NorroLia
         {
             tvCommands.Nodes.Clear();
             tvCommands.Nodes.Add("Programmer Settings");
-            DataTable dtSettings = new DataTable();
-            dtSettings = xmlio.ReadXml();
+            DataTable dtSettings = xmlio.ReadXml();
             int i = 0;
             foreach (DataRow dr in dtSettings.Rows)
             {
@@ -143,9 +142,9 @@ namespace NorroLia
 
         private void txtValues_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 btnAddValue.PerformClick();
-            if (e.KeyChar == 9)
+            if (e.KeyChar == (char)Keys.Tab)
                 btnAddValue.PerformClick();
         }
 
