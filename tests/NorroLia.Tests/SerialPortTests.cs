@@ -8,7 +8,7 @@ using Xunit;
 namespace NorroLia.Tests
 {
     /// <summary>
-    /// The main window's serial-port jobs against the modem stand-in. A read reply is "OK: " and the
+    /// The main window's serial-port work against the modem stand-in. A read reply is "OK: " and the
     /// value and CR LF, and the program shows what follows the first four characters.
     /// </summary>
     public class SerialPortTests
